@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class HealthStats : MonoBehaviour
+{
+    public int curHealth;
+}
