@@ -9,7 +9,6 @@ public static class SceneManager
 
     public static Scene GetActiveScene() => active;
 
-    // Drops the last scene's objects.
     public static void LoadScene(string name)
     {
         active = new Scene(name);

@@ -32,7 +32,6 @@ public class GameObject
 
     public static GameObject FindGameObjectWithTag(string tag) => all.Find(g => g.activeInHierarchy && g.tag == tag);
 
-    // Private methods too, as physics calls OnTriggerEnter.
     public void SendMessage(string methodName, params object[] args)
     {
         foreach (var script in components.OfType<MonoBehaviour>())
@@ -72,7 +71,6 @@ public record WaitForSeconds(float seconds);
 public static class Time
 {
     public static float timeScale = 1.0f;
-    // Scaled time: it stands still while timeScale is 0.
     public static float time;
 }
 
