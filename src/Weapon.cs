@@ -12,6 +12,7 @@ public class Weapon : MonoBehaviour
     public bool canDamage;
     public float chargeTime;
     public GameObject hittedObject;
+    private int hits;
 
     public AudioClip hitSound;
     private AudioSource aSource;
@@ -68,9 +69,13 @@ public class Weapon : MonoBehaviour
 
     public IEnumerator Charged()
     {
-        // Uses scaled time, so the wait stops while timeScale is 0. Each hit starts its own wait:
-        // with chargeTime 1, hitting A at 0s and B at 0.5s clears B at 1s.
+        // Uses scaled time, so the wait stops while timeScale is 0. Only the latest hit's wait clears:
+        // with chargeTime 1, hitting A at 0s and B at 0.5s clears B at 1.5s.
+        int hit = ++hits;
         yield return new WaitForSeconds(chargeTime);
-        hittedObject = null;
+        if (hit == hits)
+        {
+            hittedObject = null;
+        }
     }
 }

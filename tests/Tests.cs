@@ -69,7 +69,10 @@ public class Tests
         Engine.Frame();
         Engine.Frame(1.0f);
         level.Touch(level.enemy);
+        Engine.Frame(0.5f);
         level.weapon.againstEnemy = false;
+        level.Touch(level.friendly);
+        Engine.Frame(0.5f);
         level.Touch(level.friendly);
         Assert.Equal((50, 75), (level.enemy.curHealth, level.friendly.curHealth));
     }
